@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using GooglePlayGames;
 using UnityEngine.SocialPlatforms;
-using UnityEngine.Purchasing;
 using System;
 public class Play3Script : MonoBehaviour {
     int DoDaiMin = 9999;
