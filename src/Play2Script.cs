@@ -378,7 +378,7 @@ public class Play2Script : MonoBehaviour
 
         Text ss = EasyGO.GetComponent<Text>();
         // 9999 means "no best yet"; only real scores are shown.
-        if (PlayerPrefs.GetInt(HIGHSCORE) < 9999)
+        if (PlayerPrefs.GetInt(HIGHSCORE, 9999) < 9999)
         {
             ss.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
         }
@@ -1177,7 +1177,7 @@ public class Play2Script : MonoBehaviour
             BDDemBlink = Time.time;
             // Lower is better, so a new best requires a strictly smaller score than the stored
             // one.
-            if (PlayerPrefs.GetInt(HIGHSCORE) > CrScore)
+            if (PlayerPrefs.GetInt(HIGHSCORE, 9999) > CrScore)
             {
                 PlayerPrefs.SetInt(HIGHSCORE, CrScore);
                 KTHighScore = true;
