@@ -2423,6 +2423,67 @@ public class Play1Script : MonoBehaviour {
 
 	
 
+		// While the round runs, every tile moves down by Speed a second; deltaTime is 0 while the
+		// quit dialog holds timeScale at 0. A row of four that falls below Button100 ends the round
+		// if it still holds a black tile. Otherwise it goes back up by kcc, above the other rows, and
+		// shows the next song row: two black tiles where that row needs two taps, else one in lane
+		// RanDArray[PosRD].
+		if (BatDau && !KetThuc) {
+			for (int i = 1; i < 21; i++) {
+				gox = GameObject.Find ("Button" + i.ToString ());
+				Vt3Tam = gox.transform.position;
+				Vt3Tam.y -= Speed * Time.deltaTime;
+				gox.transform.position = Vt3Tam;
+			}
+			gox1 = GameObject.Find ("Button100");
+			for (int j = 1; j < 21; j += 4) {
+				gox = GameObject.Find ("Button" + j.ToString ());
+				if (gox.transform.position.y < gox1.transform.position.y) {
+					string odenbi = "";
+					for (int i = j; i < j + 4; i++) {
+						imx = GameObject.Find ("Button" + i.ToString ()).GetComponent<Image> ();
+						if (imx.sprite == BlackS) {
+							odenbi = "Button" + i.ToString ();
+						}
+					}
+					if (odenbi != "") {
+						Speed = 0f;
+						NhomBi = j;
+						ButtonBiBlink = odenbi;
+						MauBiBlink = BlackS;
+						PlayFail ();
+						KTChuyenNguoc = true;
+					} else {
+						if (BienChayMau < DoDaiBai - 1) {
+							BienChayMau++;
+						} else {
+							BienChayMau = 0;
+						}
+						for (int i = j; i < j + 4; i++) {
+							gox = GameObject.Find ("Button" + i.ToString ());
+							Vt3Tam = gox.transform.position;
+							Vt3Tam.y += kcc;
+							gox.transform.position = Vt3Tam;
+							gox.GetComponent<Image> ().sprite = WhiteS;
+						}
+						if (MotHai [BienChayMau] == 2) {
+							// The lane pairs of Play2Script: 1 and 3, 1 and 4, or 2 and 4.
+							int iR = Random.Range (0, 3);
+							GameObject.Find ("Button" + (iR == 2 ? j + 1 : j).ToString ()).GetComponent<Image> ().sprite = BlackS;
+							GameObject.Find ("Button" + (iR == 0 ? j + 2 : j + 3).ToString ()).GetComponent<Image> ().sprite = BlackS;
+						} else {
+							if (PosRD < 100) {
+								PosRD++;
+							} else {
+								PosRD = 0;
+							}
+							GameObject.Find ("Button" + (j + RanDArray [PosRD] - 1).ToString ()).GetComponent<Image> ().sprite = BlackS;
+						}
+					}
+				}
+			}
+		}
+
 		//Hoi nguoc neu click 2 dong cung mau
 		if (KTChuyenNguoc == true) {
 			// Reverse step: every tile moves by one row spacing (kc). Then the four tiles of group

@@ -2237,6 +2237,88 @@ public class Play3Script : MonoBehaviour {
             PlayFail();
             KetThuc = true;
         }
+        // While the round runs, every tile moves down by Speed a second; deltaTime is 0 while the
+        // quit dialog holds timeScale at 0. A row of four that falls below Button100 ends the round
+        // if it still holds a black tile. Otherwise it goes back up by kcc, above the other rows, and
+        // shows the next song row: none for an empty row, two black tiles where that row needs two
+        // taps, else one in lane RanDArray[PosRD].
+        if (BatDau && !KetThuc)
+        {
+            for (int i = 1; i < 21; i++)
+            {
+                gox = GameObject.Find("Button" + i.ToString());
+                Vt3Tam = gox.transform.position;
+                Vt3Tam.y -= Speed * Time.deltaTime;
+                gox.transform.position = Vt3Tam;
+            }
+            gox1 = GameObject.Find("Button100");
+            for (int j = 1; j < 21; j += 4)
+            {
+                gox = GameObject.Find("Button" + j.ToString());
+                if (gox.transform.position.y < gox1.transform.position.y)
+                {
+                    string ODenBi = "";
+                    for (int i = j; i < j + 4; i++)
+                    {
+                        imx = GameObject.Find("Button" + i.ToString()).GetComponent<Image>();
+                        if (imx.sprite == BlackS)
+                        {
+                            ODenBi = "Button" + i.ToString();
+                        }
+                    }
+                    if (ODenBi != "")
+                    {
+                        Speed = 0f;
+                        NhomBi = j;
+                        ButtonBiBlink = ODenBi;
+                        MauBiBlink = BlackS;
+                        PlayFail();
+                        KTChuyenNguoc = true;
+                    }
+                    else
+                    {
+                        if (BienChayMau < DoDaiBai - 1)
+                        {
+                            BienChayMau++;
+                        }
+                        else
+                        {
+                            BienChayMau = 0;
+                        }
+                        for (int i = j; i < j + 4; i++)
+                        {
+                            gox = GameObject.Find("Button" + i.ToString());
+                            Vt3Tam = gox.transform.position;
+                            Vt3Tam.y += kcc;
+                            gox.transform.position = Vt3Tam;
+                            gox.GetComponent<Image>().sprite = WhiteS;
+                        }
+                        if (BaiDuocChon[BienChayMau] != "")
+                        {
+                            if (MotHai[BienChayMau] == 2)
+                            {
+                                // The lane pairs of Play2Script: 1 and 3, 1 and 4, or 2 and 4.
+                                int iR = UnityEngine.Random.Range(0, 3);
+                                GameObject.Find("Button" + (iR == 2 ? j + 1 : j).ToString()).GetComponent<Image>().sprite = BlackS;
+                                GameObject.Find("Button" + (iR == 0 ? j + 2 : j + 3).ToString()).GetComponent<Image>().sprite = BlackS;
+                            }
+                            else
+                            {
+                                if (PosRD < 100)
+                                {
+                                    PosRD++;
+                                }
+                                else
+                                {
+                                    PosRD = 0;
+                                }
+                                GameObject.Find("Button" + (j + RanDArray[PosRD] - 1).ToString()).GetComponent<Image>().sprite = BlackS;
+                            }
+                        }
+                    }
+                }
+            }
+        }
         // Shifts every button up by one row height kc. It then moves the four buttons of group
         // NhomBi back to the bottom row Vt3Day1 as white tiles, and ends the round with a blink.
         // NhomBi must be 1, 5, 9, 13 or 17, so that NhomBi + 3 is still a button from 1 to 20.
