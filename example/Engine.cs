@@ -32,13 +32,6 @@ public class Engine
     {
         Scene = scene;
         GameObject.scene.Clear();
-        Script = null;
-        for (int i = 1; i <= 20; i++)
-        {
-            GameObject button = new GameObject("Button" + i);
-            button.transform.position = new Vector3(135 + 270 * ((i - 1) % 4), 240 + 480 * ((i - 1) / 4), 0);
-        }
-        new GameObject("Button100").transform.position = new Vector3(135, -240, 0);
         Script = scene switch
         {
             "Play1" => new GameObject(scene).AddComponent<Play1Script>(),
@@ -48,7 +41,6 @@ public class Engine
         };
         if (Script == null)
         {
-            GameObject.scene.Clear();
             return;
         }
         Dictionary<string, Sprite> sprites = new Dictionary<string, Sprite>();
@@ -57,10 +49,14 @@ public class Engine
             sprites[name] = new Sprite { name = name.ToLowerInvariant() };
             Script.GetType().GetField(name + "S").SetValue(Script, sprites[name]);
         }
+        // Four to a row, Button1..Button4 at the bottom; Button100 one row below them.
         for (int i = 1; i <= 20; i++)
         {
-            GameObject.Find("Button" + i).AddComponent<Image>().sprite = sprites["White"];
+            GameObject button = new GameObject("Button" + i);
+            button.transform.position = new Vector3(135 + 270 * ((i - 1) % 4), 240 + 480 * ((i - 1) / 4), 0);
+            button.AddComponent<Image>().sprite = sprites["White"];
         }
+        new GameObject("Button100").transform.position = new Vector3(135, -240, 0);
         foreach (string name in new[] { "CanvasGO", "CanvasWait", "CanvasPlay", "CanvasGuide", "CanvasQuit", "CanvasNen" })
         {
             new GameObject(name).AddComponent<Canvas>();
