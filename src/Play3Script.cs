@@ -2105,8 +2105,8 @@ public class Play3Script : MonoBehaviour {
     }
     /// <summary>
     /// Per-frame loop. It runs the one-time end-of-round bookkeeping, toggles the pause menu, times
-    /// the ad and wait overlay after a loss, runs the blink, and enforces the second tap of
-    /// two-tile rows.
+    /// the ad and wait overlay after a loss, runs the blink, enforces the second tap of two-tile
+    /// rows, and scrolls the rows.
     /// </summary>
     void Update()
     {

@@ -12,7 +12,7 @@ namespace UnityEngine
         readonly string name;
         readonly List<string> calls = new List<string>();
 
-        public AndroidJavaObject(string className, params object[] args)
+        public AndroidJavaObject(string className)
         {
             name = className;
         }
