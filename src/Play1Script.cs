@@ -604,7 +604,7 @@ public class Play1Script : MonoBehaviour {
 
 		Text text2;
 		text2 = EasyGO.GetComponent<Text>();
-		text2.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HIGHSCORE").ToString ();
+		text2.text = "BEST SCORE: " + PlayerPrefs.GetInt (HIGHSCORE).ToString ();
 			
 		text2 = ScoreGO.GetComponent<Text>();
 		text2.text = "";

@@ -287,9 +287,7 @@ public class Play3Script : MonoBehaviour {
             textMode.text = "Tiles Easy";
         }
         Text immt = EasyGO.GetComponent<Text>();
-        // This reads the literal key "HIGHSCORE", not the key stored in the HIGHSCORE field. The
-        // line is overwritten with the right value when the round ends without a new best.
-        immt.text = "BEST SCORE: " + PlayerPrefs.GetInt("HIGHSCORE").ToString();
+        immt.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
         immt = ScoreGO.GetComponent<Text>();
         immt.text = "";
         // Au holds the AudioSources on this object in inspector order. Indexes 0 to 3 are used as

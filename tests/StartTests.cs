@@ -59,6 +59,16 @@ public class StartTests
         Assert.Equal("quit", Log.Lines.Last());
     }
 
+    [Theory]
+    [InlineData("Play1", "HighScorePlay1")]
+    [InlineData("Play3", "HighScorePlay5")]
+    public void TheGameOverPanelStartsWithTheModesStoredBest(string scene, string key)
+    {
+        Engine engine = Play.Start(scene, ("BaiChon", 1), (key, 42));
+
+        Assert.Equal("BEST SCORE: 42", engine.Text("EasyGO"));
+    }
+
     [Fact]
     public void RePlayLoadsTheSameSceneAnew()
     {
