@@ -549,15 +549,15 @@ public class Play1Script : MonoBehaviour {
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un10") == 0) {
-				// These two checks use "<", not ">". A missing key reads as 0, so they pass
-				// whenever either of those scores is below the threshold.
-				if (PlayerPrefs.GetInt ("HighScorePlay2") < 300 || PlayerPrefs.GetInt ("HighScorePlay3") < 300) {
+				// These two checks use "<", not ">": Play2's bests are times. A missing key reads
+				// as 9999, Play2's "no best yet".
+				if (PlayerPrefs.GetInt ("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt ("HighScorePlay3", 9999) < 300) {
 					PlayerPrefs.SetInt ("Un10", 1);
 					Social.ReportProgress ("ACHIEVEMENT_ID_10", 100, (bool success) => {});
 				}
 			}
 			if (PlayerPrefs.GetInt ("Un11") == 0) {
-				if (PlayerPrefs.GetInt ("HighScorePlay2") < 200 || PlayerPrefs.GetInt ("HighScorePlay3") < 200) {
+				if (PlayerPrefs.GetInt ("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt ("HighScorePlay3", 9999) < 200) {
 					PlayerPrefs.SetInt ("Un11", 1);
 					Social.ReportProgress ("ACHIEVEMENT_ID_11", 100, (bool success) => {});
 				}

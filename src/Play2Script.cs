@@ -326,7 +326,7 @@ public class Play2Script : MonoBehaviour
             // point-style checks above.
             if (PlayerPrefs.GetInt("Un10") == 0)
             {
-                if (PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300)
+                if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 300)
                 {
                     PlayerPrefs.SetInt("Un10", 1);
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_10", 100.0f, success => { });
@@ -334,7 +334,7 @@ public class Play2Script : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("Un11") == 0)
             {
-                if (PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200)
+                if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 200)
                 {
                     PlayerPrefs.SetInt("Un11", 1);
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_11", 100.0f, success => { });

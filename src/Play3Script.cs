@@ -228,11 +228,11 @@ public class Play3Script : MonoBehaviour {
 
 
             }
-            // The check is a less-than, so any score under 300 in either mode qualifies, including
-            // an unset key, which reads as 0.
+            // The check is a less-than, so any score under 300 in either mode qualifies. An unset
+            // key reads as 9999, Play2's "no best yet".
             if (PlayerPrefs.GetInt("Un10") == 0)
             {
-                if ((PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300))
+                if ((PlayerPrefs.GetInt("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 300))
                 {
                     PlayerPrefs.SetInt("Un10", 1);
                     Social.ReportProgress("ACHIEVEMENT_ID_10", 100.00f, (bool success) =>
@@ -244,7 +244,7 @@ public class Play3Script : MonoBehaviour {
             }
             if (PlayerPrefs.GetInt("Un11") == 0)
             {
-                if ((PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200))
+                if ((PlayerPrefs.GetInt("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 200))
                 {
                     PlayerPrefs.SetInt("Un11", 1);
                     Social.ReportProgress("ACHIEVEMENT_ID_11", 100.00f, (bool success) =>
