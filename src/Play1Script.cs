@@ -813,7 +813,8 @@ public class Play1Script : MonoBehaviour {
 		}
 
 		// Samples are loaded into the native pool only once. The returned ids are stored in
-		// PlayerPrefs, and later launches read them back instead of loading again. Slot i loads
+		// PlayerPrefs, and later scenes read them back instead of loading again. HomeClick and
+		// QuitClick clear the flag, as the pool goes with them. Slot i loads
 		// file number i + 1, so slot 0 is prefix + "1.wav".
 		if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 			// The pool size of 16 limits how many samples can sound at the same time.
@@ -2602,6 +2603,7 @@ public class Play1Script : MonoBehaviour {
 			AndroidNativeAudio.unload (s [i]);
 		}
 		AndroidNativeAudio.releasePool ();
+		PlayerPrefs.SetInt ("DaLoadSound", 0);
 		ClickS.Play ();
 		Time.timeScale = 1;
 		SceneManager.LoadScene ("Menu");
@@ -2618,6 +2620,7 @@ public class Play1Script : MonoBehaviour {
 	}
 
 	public void QuitClick(){
+		PlayerPrefs.SetInt ("DaLoadSound", 0);
 		Application.Quit ();
 	}
 

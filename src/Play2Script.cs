@@ -1573,6 +1573,7 @@ public class Play2Script : MonoBehaviour
             AndroidNativeAudio.unload(s[iAn]);
         }
         AndroidNativeAudio.releasePool();
+        PlayerPrefs.SetInt("DaLoadSound", 0);
         Time.timeScale = 1f;
         SceneManager.LoadScene("Menu");
     }
@@ -1588,6 +1589,7 @@ public class Play2Script : MonoBehaviour
     }
     public void QuitClick()
     {
+        PlayerPrefs.SetInt("DaLoadSound", 0);
         Application.Quit();
     }
 

@@ -559,7 +559,7 @@ public class Play3Script : MonoBehaviour {
         }
         // Samples are loaded into a 16-stream pool only on the first run after the flag is
         // cleared. Later scenes reuse the sample ids saved in PlayerPrefs. HomeClick releases the
-        // pool, but this flag stays set.
+        // pool and clears this flag, and QuitClick clears it too.
         if (PlayerPrefs.GetInt("DaLoadSound") == 0)
         {
             AndroidNativeAudio.makePool(16);
@@ -2601,8 +2601,8 @@ public class Play3Script : MonoBehaviour {
     }
     /// <summary>
     /// Frees every loaded sample and the native pool before leaving. The next Awake reloads sounds
-    /// only if "DaLoadSound" is 0. Leaving that flag at 1 means the ids stored in PlayerPrefs would
-    /// be reused after the pool is released.
+    /// only if "DaLoadSound" is 0, so the flag is cleared here; the ids stored in PlayerPrefs would
+    /// not be valid after the pool is released.
     /// </summary>
     public void HomeClick()
     {
@@ -2611,6 +2611,7 @@ public class Play3Script : MonoBehaviour {
             AndroidNativeAudio.unload(s[i]);
         }
         AndroidNativeAudio.releasePool();
+        PlayerPrefs.SetInt("DaLoadSound", 0);
         ClickS.Play();
         Time.timeScale = 1f;
         SceneManager.LoadScene("Menu");
@@ -2627,6 +2628,7 @@ public class Play3Script : MonoBehaviour {
     }
     public void QuitClick()
     {
+        PlayerPrefs.SetInt("DaLoadSound", 0);
         Application.Quit();
     }
     string TenBai1 = "Stitches";

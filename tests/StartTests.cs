@@ -57,6 +57,10 @@ public class StartTests
         engine.Click("Quit");
         Assert.True(Application.quitRequested);
         Assert.Equal("quit", Log.Lines.Last());
+
+        // The pool goes with the app, so the next start loads the samples again.
+        engine.Load("Play2");
+        Assert.Equal(2, Log.Lines.Count(l => l == "sound pool of 16"));
     }
 
     [Theory]
@@ -97,6 +101,11 @@ public class StartTests
         Assert.Equal(new[] { "sound pool released", "sound click", "load scene Menu" }, Log.Lines.TakeLast(3));
         Assert.All(Enumerable.Range(0, 61), i => Assert.Equal(-1, AndroidNativeAudio.play(PlayerPrefs.GetInt("InitSound" + i), 1f)));
         Assert.Equal("== Menu\n", engine.Screen().Split("> ")[0]);
+
+        // Played again from the menu, the samples are loaded anew and the notes sound.
+        engine.Load("Play3");
+        engine.Tap(6);
+        Assert.Contains(Log.Lines.SkipWhile(l => l != "load scene Menu"), l => l.StartsWith("note "));
     }
 
     [Fact]
