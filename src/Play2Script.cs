@@ -1265,7 +1265,7 @@ public class Play2Script : MonoBehaviour
             // length. For example, 6 s over 20 rows with DoDaiMin 20 gives 6 / 20 * 1000 = 300,
             // then 300 / (1 + 0.1 * 20 / 20) = 300 / 1.1 ≈ 272.7.
             TongTG = Time.time - BatDauDem;
-            CS = (TongTG / (float)DoDaiBai * 1000f) / (1 + 0.1f * ((float)DoDaiBai / (float)DoDaiMin));
+            CS = (TongTG / DoDaiBai * 1000f) / (1 + 0.1f * ((float)DoDaiBai / DoDaiMin));
         }
         // Waits 0.05 s after the last needed tap so the blue tile is visible before the rows
         // scroll.

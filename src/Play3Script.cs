@@ -95,11 +95,11 @@ public class Play3Script : MonoBehaviour {
             // Speed scales with screen height so that tiles cross the screen in the same time on
             // any device. For example, on a 1080 px tall screen the easy speed is 1800 * 1080 /
             // 1920 = 1012.5.
-            Speed = (float)1800 * Screen.height / 1920;
+            Speed = 1800f * Screen.height / 1920;
         }
         else
         {
-            Speed = (float)1600 * Screen.height / 1920;
+            Speed = 1600f * Screen.height / 1920;
         }
         BienChay = 0;
         BienChayMau = 3;
@@ -2120,11 +2120,11 @@ public class Play3Script : MonoBehaviour {
             TextDM.text = PlayerPrefs.GetInt("Diamonds").ToString();
             // A tie with the stored best does not count as a new best, because the check is a
             // strict greater-than.
-            if (CrScore > (int)PlayerPrefs.GetInt(HIGHSCORE))
+            if (CrScore > PlayerPrefs.GetInt(HIGHSCORE))
             {
                 imi = ImageGO.GetComponent<Image>();
                 imi.sprite = GreenS;
-                PlayerPrefs.SetInt((HIGHSCORE), CrScore);
+                PlayerPrefs.SetInt(HIGHSCORE, CrScore);
                 textnewbest = EasyGO.GetComponent<Text>();
                 textnewbest.text = "NEW BEST SCORE";
                 KTHighScore = true;
