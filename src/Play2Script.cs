@@ -1070,10 +1070,10 @@ public class Play2Script : MonoBehaviour
         {
             if (MotHai[BienChay + 2] == 2)
             {
-                GameObject Temp1 = GameObject.Find("Button" + (13).ToString());
-                GameObject Temp2 = GameObject.Find("Button" + (14).ToString());
-                GameObject Temp3 = GameObject.Find("Button" + (15).ToString());
-                GameObject Temp4 = GameObject.Find("Button" + (16).ToString());
+                GameObject Temp1 = GameObject.Find("Button13");
+                GameObject Temp2 = GameObject.Find("Button14");
+                GameObject Temp3 = GameObject.Find("Button15");
+                GameObject Temp4 = GameObject.Find("Button16");
                 Image im1 = Temp1.GetComponent<Image>();
                 Image im2 = Temp2.GetComponent<Image>();
                 Image im3 = Temp3.GetComponent<Image>();
@@ -1118,7 +1118,7 @@ public class Play2Script : MonoBehaviour
                 {
                     if (i != j)
                     {
-                        GameObject Temp1 = GameObject.Find("Button" + (i).ToString());
+                        GameObject Temp1 = GameObject.Find("Button" + i.ToString());
                         Image im1 = Temp1.GetComponent<Image>();
                         im1.sprite = WhiteS;
                     }
@@ -1128,46 +1128,46 @@ public class Play2Script : MonoBehaviour
         }
         else if (BienChay == DoDaiBai - 2)
         {
-            GameObject Temp2 = GameObject.Find("Button" + (13).ToString());
+            GameObject Temp2 = GameObject.Find("Button13");
             Image im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (14).ToString());
+            Temp2 = GameObject.Find("Button14");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (15).ToString());
+            Temp2 = GameObject.Find("Button15");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (16).ToString());
+            Temp2 = GameObject.Find("Button16");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
         }
         else if (BienChay == DoDaiBai - 1)
         {
-            GameObject Temp2 = GameObject.Find("Button" + (9).ToString());
+            GameObject Temp2 = GameObject.Find("Button9");
             Image im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (10).ToString());
+            Temp2 = GameObject.Find("Button10");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (11).ToString());
+            Temp2 = GameObject.Find("Button11");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (12).ToString());
+            Temp2 = GameObject.Find("Button12");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
         }
         else if (BienChay == DoDaiBai)
         {
-            GameObject Temp2 = GameObject.Find("Button" + (5).ToString());
+            GameObject Temp2 = GameObject.Find("Button5");
             Image im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (6).ToString());
+            Temp2 = GameObject.Find("Button6");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (7).ToString());
+            Temp2 = GameObject.Find("Button7");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
-            Temp2 = GameObject.Find("Button" + (8).ToString());
+            Temp2 = GameObject.Find("Button8");
             im2 = Temp2.GetComponent<Image>();
             im2.sprite = TranS;
 
