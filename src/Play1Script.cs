@@ -613,23 +613,19 @@ public class Play1Script : MonoBehaviour {
 
 		// The first screen gets one black tile in each of four different rows: buttons 6, 11, 14
 		// and 20. Button 6 is the tile that starts the round.
-		int ctrangden = 6;
-		GameObject mavua = GameObject.Find ("Button" + ctrangden.ToString ());
+		GameObject mavua = GameObject.Find ("Button6");
 		Image imcc = mavua.GetComponent<Image> ();
 		imcc.sprite = BlackS;
 
-		ctrangden = 11;
-		mavua = GameObject.Find ("Button" + ctrangden.ToString ());
+		mavua = GameObject.Find ("Button11");
 		imcc = mavua.GetComponent<Image> ();
 		imcc.sprite = BlackS;
 
-		ctrangden = 14;
-		mavua = GameObject.Find ("Button" + ctrangden.ToString ());
+		mavua = GameObject.Find ("Button14");
 		imcc = mavua.GetComponent<Image> ();
 		imcc.sprite = BlackS;
 
-		ctrangden = 20;
-		mavua = GameObject.Find ("Button" + ctrangden.ToString ());
+		mavua = GameObject.Find ("Button20");
 		imcc = mavua.GetComponent<Image> ();
 		imcc.sprite = BlackS;
 

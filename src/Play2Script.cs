@@ -396,8 +396,7 @@ public class Play2Script : MonoBehaviour
         // (Button6). Random.Range with ints excludes its maximum, so 9..12 and 13..16 each pick
         // one of four columns. These rows are single tiles, which is why Init forces MotHai[0..3]
         // to 1.
-        int i = 6;
-        GameObject Temp = GameObject.Find("Button" + i.ToString());
+        GameObject Temp = GameObject.Find("Button6");
         Image im = Temp.GetComponent<Image>();
         im.sprite = BlackS;
         int j = UnityEngine.Random.Range(9, 13);

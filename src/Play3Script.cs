@@ -296,20 +296,16 @@ public class Play3Script : MonoBehaviour {
 
         // Buttons 6, 11, 14 and 20 are the first black tiles, one per four-button row. They match
         // the first four rows of the song, which Init forces to single-tile rows in hard mode.
-        int ki = 6;
-        GameObject go = GameObject.Find("Button" + ki.ToString());
+        GameObject go = GameObject.Find("Button6");
         Image im = go.GetComponent<Image>();
         im.sprite = BlackS;
-        ki = 11;
-        go = GameObject.Find("Button" + ki.ToString());
+        go = GameObject.Find("Button11");
         im = go.GetComponent<Image>();
         im.sprite = BlackS;
-        ki = 14;
-        go = GameObject.Find("Button" + ki.ToString());
+        go = GameObject.Find("Button14");
         im = go.GetComponent<Image>();
         im.sprite = BlackS;
-        ki = 20;
-        go = GameObject.Find("Button" + ki.ToString());
+        go = GameObject.Find("Button20");
         im = go.GetComponent<Image>();
         im.sprite = BlackS;
         // "BaiChon" 0 means a random song among the unlocked ones. Values 1 to 17 pick that song
