@@ -720,14 +720,14 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                // cs counts tapped tiles in this row, one flag per lane. When it reaches the row's
+                // dem counts tapped tiles in this row, one flag per lane. When it reaches the row's
                 // required count, the row completes. Otherwise a 0.2 s window opens for the second
                 // tap.
-                int cs = 1;
-                if (Kt6) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt6) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -796,11 +796,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -860,11 +860,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt6) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt6) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -924,11 +924,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt6) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt6) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -989,11 +989,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt6) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt6) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1058,11 +1058,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1122,11 +1122,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt6) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt6) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1186,11 +1186,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt6) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt6) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1251,11 +1251,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt6) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt6) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1315,11 +1315,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1379,11 +1379,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt6) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt6) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1443,11 +1443,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt6) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt6) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1508,11 +1508,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt6) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt6) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1572,11 +1572,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1636,11 +1636,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt6) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt6) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1700,11 +1700,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt6) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt6) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1765,11 +1765,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt6) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt6) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1829,11 +1829,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt7) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt7) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1894,11 +1894,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt6) cs++;
-                if (Kt8) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt6) dem++;
+                if (Kt8) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1958,11 +1958,11 @@ public class Play3Script : MonoBehaviour {
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int cs = 1;
-                if (Kt5) cs++;
-                if (Kt6) cs++;
-                if (Kt7) cs++;
-                if (cs == MotHai[BienChay])
+                int dem = 1;
+                if (Kt5) dem++;
+                if (Kt6) dem++;
+                if (Kt7) dem++;
+                if (dem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
