@@ -286,10 +286,10 @@ public class Play3Script : MonoBehaviour {
             HIGHSCORE = "HighScorePlay4";
             textMode.text = "Tiles Easy";
         }
-        Text immt = EasyGO.GetComponent<Text>();
-        immt.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
-        immt = ScoreGO.GetComponent<Text>();
-        immt.text = "";
+        Text text = EasyGO.GetComponent<Text>();
+        text.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
+        text = ScoreGO.GetComponent<Text>();
+        text.text = "";
         // Au holds the AudioSources on this object in inspector order. Indexes 0 to 3 are used as
         // click, finish, fail and high-score sounds, so the object needs at least four sources.
         Au = GetComponents<AudioSource>();
@@ -548,10 +548,10 @@ public class Play3Script : MonoBehaviour {
         p = new int[61];
         // The sample file prefix is "g" when "Piano" is 0 and "s" otherwise, so both sample sets
         // must exist as files.
-        string SBonus = "s";
+        string si = "s";
         if (PlayerPrefs.GetInt("Piano") == 0)
         {
-            SBonus = "g";
+            si = "g";
         }
         // Samples are loaded into a 16-stream pool only on the first run after the flag is
         // cleared. Later scenes reuse the sample ids saved in PlayerPrefs. HomeClick releases the
@@ -561,7 +561,7 @@ public class Play3Script : MonoBehaviour {
             AndroidNativeAudio.makePool(16);
             for (int i = 0; i < 61; i++)
             {
-                s[i] = AndroidNativeAudio.load(SBonus + (i + 1).ToString() + ".wav");
+                s[i] = AndroidNativeAudio.load(si + (i + 1).ToString() + ".wav");
                 PlayerPrefs.SetInt("InitSound" + i.ToString(), s[i]);
             }
             PlayerPrefs.SetInt("DaLoadSound", 1);
@@ -2073,8 +2073,8 @@ public class Play3Script : MonoBehaviour {
     /// </summary>
     void PlayFail()
     {
-        Text immt = ScoreGO.GetComponent<Text>();
-        immt.text = CrScore.ToString();
+        Text text = ScoreGO.GetComponent<Text>();
+        text.text = CrScore.ToString();
         p[10] = AndroidNativeAudio.play(s[10], 1f, -1f, 1, 0, 1f);
         p[20] = AndroidNativeAudio.play(s[20], 1f, -1f, 1, 0, 1f);
         p[30] = AndroidNativeAudio.play(s[30], 1f, -1f, 1, 0, 1f);
@@ -2124,18 +2124,18 @@ public class Play3Script : MonoBehaviour {
                 textnewbest = EasyGO.GetComponent<Text>();
                 textnewbest.text = "NEW BEST SCORE";
                 KTHighScore = true;
-                Text immt = ScoreGO.GetComponent<Text>();
-                immt.text = CrScore.ToString();
+                Text text = ScoreGO.GetComponent<Text>();
+                text.text = CrScore.ToString();
                 HSS.Play();
             }
             else
             {
                 imi = ImageGO.GetComponent<Image>();
                 imi.sprite = RedS;
-                Text immx = EasyGO.GetComponent<Text>();
-                immx.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
-                immx = ScoreGO.GetComponent<Text>();
-                immx.text = CrScore.ToString();
+                Text text = EasyGO.GetComponent<Text>();
+                text.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
+                text = ScoreGO.GetComponent<Text>();
+                text.text = CrScore.ToString();
                 FailS.Play();
             }
         }
@@ -2209,7 +2209,7 @@ public class Play3Script : MonoBehaviour {
             // The search starts from a sentinel above any screen y, so the first black tile found
             // always replaces it. If no tile is black, Button1 is used.
             float MinYGo = 99999f;
-            int MinXGo = 1;
+            int soot = 1;
             for (int i = 1; i < 21; i++)
             {
                 gox = GameObject.Find("Button" + i.ToString());
@@ -2219,12 +2219,12 @@ public class Play3Script : MonoBehaviour {
                     if (gox.transform.position.y < MinYGo)
                     {
                         MinYGo = gox.transform.position.y;
-                        MinXGo = i;
+                        soot = i;
                     }
                 }
             }
             KTPhim1 = false;
-            ButtonBiBlink = "Button" + MinXGo.ToString();
+            ButtonBiBlink = "Button" + soot.ToString();
             MauBiBlink = BlackS;
             BDDemBlink = Time.time;
             KTBlink = true;
