@@ -376,18 +376,18 @@ public class Play2Script : MonoBehaviour
         Image imbg = ImageGO.GetComponent<Image>();
         imbg.sprite = RedS;
 
-        Text ss = EasyGO.GetComponent<Text>();
+        Text text = EasyGO.GetComponent<Text>();
         // 9999 means "no best yet"; only real scores are shown.
         if (PlayerPrefs.GetInt(HIGHSCORE, 9999) < 9999)
         {
-            ss.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
+            text.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
         }
         else
         {
-            ss.text = "BEST SCORE: ---";
+            text.text = "BEST SCORE: ---";
         }
-        ss = ScoreGO.GetComponent<Text>();
-        ss.text = "";
+        text = ScoreGO.GetComponent<Text>();
+        text.text = "";
         // Order matters: the clip sources are taken from the components on this object by index,
         // as click, finish, fail and new best. ClickS and the others are only assigned at the end
         // of Start.
@@ -698,10 +698,10 @@ public class Play2Script : MonoBehaviour
         p = new int[61];
         // The file prefix picks between two sample sets by the "Piano" setting. Files are named
         // prefix + 1..61 + ".wav", so handle s[i] belongs to file number i + 1.
-        string st = "s";
+        string si = "s";
         if (PlayerPrefs.GetInt("Piano") == 0)
         {
-            st = "g";
+            si = "g";
         }
         // The native pool is only built once. The handles are stored in PlayerPrefs so that later
         // scene loads can reuse them without loading again.
@@ -712,7 +712,7 @@ public class Play2Script : MonoBehaviour
             AndroidNativeAudio.makePool(16);
             for (int iAn = 0; iAn < 61; iAn++)
             {
-                s[iAn] = AndroidNativeAudio.load(st + (iAn + 1).ToString() + ".wav", false, null);
+                s[iAn] = AndroidNativeAudio.load(si + (iAn + 1).ToString() + ".wav", false, null);
                 PlayerPrefs.SetInt("InitSound" + iAn.ToString(), s[iAn]);
             }
             PlayerPrefs.SetInt("DaLoadSound", 1);
@@ -1185,18 +1185,18 @@ public class Play2Script : MonoBehaviour
                 HSS.Play();
                 imi = ImageGO.GetComponent<Image>();
                 imi.sprite = GreenS;
-                Text ss = ScoreGO.GetComponent<Text>();
-                ss.text = CrScore.ToString();
+                Text text = ScoreGO.GetComponent<Text>();
+                text.text = CrScore.ToString();
             }
             else
             {
                 FinishS.Play();
                 imi = ImageGO.GetComponent<Image>();
                 imi.sprite = GreenS;
-                Text ss = EasyGO.GetComponent<Text>();
-                ss.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
-                ss = ScoreGO.GetComponent<Text>();
-                ss.text = CrScore.ToString();
+                Text text = EasyGO.GetComponent<Text>();
+                text.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
+                text = ScoreGO.GetComponent<Text>();
+                text.text = CrScore.ToString();
             }
         }
     }
@@ -1207,8 +1207,8 @@ public class Play2Script : MonoBehaviour
     /// </summary>
     void PlayFail()
     {
-        Text ss = ScoreGO.GetComponent<Text>();
-        ss.text = (100 * BienChay / DoDaiBai).ToString() + "%";
+        Text text = ScoreGO.GetComponent<Text>();
+        text.text = (100 * BienChay / DoDaiBai).ToString() + "%";
         p[10] = AndroidNativeAudio.play(s[10], 1f, -1f, 1, 0, 1f);
         p[20] = AndroidNativeAudio.play(s[20], 1f, -1f, 1, 0, 1f);
         p[30] = AndroidNativeAudio.play(s[30], 1f, -1f, 1, 0, 1f);
